@@ -24,6 +24,11 @@ namespace LORLEDOR.Core
 
 		public virtual void SetValue(IPointValue pointVal)
 		{
+			if (pointVal == null)
+			{
+				return;
+			}
+			Value = pointVal.Value;
 		}
 
         #endregion
