@@ -25,6 +25,13 @@ namespace LORLEDOR.Core.Tests
 			Assert.Equal(2, lines.Length);
 			Assert.Contains("debug message", lines[0]);
 			Assert.Contains("error message", lines[1]);
+
+			var secondFolder = folder + "-second";
+			var second = new Logger("second", secondFolder);
+			second.Log("second message", LogType.Info);
+			NLog.LogManager.Flush();
+			Assert.Contains("second message", File.ReadAllText(Path.Combine(secondFolder, second.FileName)));
+			Assert.DoesNotContain("second message", File.ReadAllText(Path.Combine(folder, logger.FileName)));
 		}
 
 		#endregion

@@ -39,14 +39,14 @@ namespace LORLEDOR.Core
 			var config = LogManager.Configuration;
             config = SetFileLoggingLevel(config, level);
             var target = (FileTarget)config.FindTargetByName("file");
-			FileName = target.FileName.ToString().Replace("'", "");
+			FileName = IO.Path.GetFileName(target.FileName.ToString().Replace("'", ""));
             if (!filePath.Contains(':'))
             {
                 filePath = Utility.GetApplicationDataPath(null, filePath);
             }
 			FilePath = filePath;
 			target.FileName = IO.Path.Combine(FilePath, FileName);
-			target.ArchiveFileName = IO.Path.Combine(FilePath, target.ArchiveFileName.ToString().Replace("'",""));
+			target.ArchiveFileName = IO.Path.Combine(FilePath, IO.Path.GetFileName(target.ArchiveFileName.ToString().Replace("'","")));
 			logger = global::NLog.LogManager.GetLogger("MainLogger");
 			LoggingLevel = level;
 			if(!IO.Directory.Exists(FilePath))
@@ -60,14 +60,14 @@ namespace LORLEDOR.Core
 			var config = LogManager.Configuration;
             config = SetFileLoggingLevel(config, level);
             var target = (FileTarget)config.FindTargetByName("file");
-			FileName = target.FileName.ToString().Replace("'", "");
+			FileName = IO.Path.GetFileName(target.FileName.ToString().Replace("'", ""));
             if (!filePath.Contains(':'))
             {
                 filePath = Utility.GetApplicationDataPath(null, filePath);
             }
 			FilePath = filePath;
 			target.FileName = IO.Path.Combine(FilePath, FileName);
-			target.ArchiveFileName = IO.Path.Combine(FilePath, target.ArchiveFileName.ToString().Replace("'", ""));
+			target.ArchiveFileName = IO.Path.Combine(FilePath, IO.Path.GetFileName(target.ArchiveFileName.ToString().Replace("'", "")));
 			logger = global::NLog.LogManager.GetLogger(name);
 			LoggingLevel = level;
 			if(!IO.Directory.Exists(FilePath))
