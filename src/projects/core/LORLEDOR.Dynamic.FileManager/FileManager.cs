@@ -16,15 +16,15 @@ namespace LORLEDOR.Dynamic.FileManager
         public IEnumerable<Tuple<Type, Assembly>> GetAssemblyTypes<T>(string filePattern, string executingPath = null) where T: class
         {
             executingPath = string.IsNullOrEmpty(executingPath) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Empty) : executingPath;
-            var assmlyFiles = Directory.GetFiles(executingPath, filePattern)
+            var assemblyFiles = Directory.GetFiles(executingPath, filePattern)
                 .Where(f => f.EndsWith("test.dll", false, CultureInfo.CurrentCulture) == false);
-            var assemblys = new List<Assembly>();
-            foreach (string filePath in assmlyFiles)
+            var assemblies = new List<Assembly>();
+            foreach (string filePath in assemblyFiles)
             {
-                assemblys.Add(Assembly.LoadFrom(filePath));
+                assemblies.Add(Assembly.LoadFrom(filePath));
             }
             var baseType = typeof(T);
-            var classTypes = assemblys.SelectMany(a => a.GetTypes()).Where(t => t != baseType && baseType.IsAssignableFrom(t) && !t.IsAbstract).Select(t => new Tuple<Type, Assembly>(t, Assembly.GetAssembly(t)));
+            var classTypes = assemblies.SelectMany(a => a.GetTypes()).Where(t => t != baseType && baseType.IsAssignableFrom(t) && !t.IsAbstract).Select(t => new Tuple<Type, Assembly>(t, Assembly.GetAssembly(t)));
             return classTypes.ToArray();
         }
     }
