@@ -32,7 +32,7 @@ namespace LORLEDOR.Core
 
         public virtual IPointValue CalculateFinalValue()
         {
-            return ScalingEnabled ? new PointValue { PointScale = null, ExtendedData = null, RecordedAt = RecordedAt, Quality = CalculateQuality((double)((Scalar * Value) + Offset)), Value = (double)((Scalar * Value) + Offset) } : (IPointValue)this;
+            return ScalingEnabled ? new PointValue { PointScale = null, ExtendedData = null, RecordedAt = RecordedAt, Quality = CalculateQuality(Scalar * Value + Offset), Value = Scalar * Value + Offset } : (IPointValue)this;
         }
 
         public virtual DataQuality CalculateQuality(double value)
