@@ -33,13 +33,11 @@ namespace LORLEDOR.Core
             }
             try
             {
-                var qualVal = (T)Enum.Parse(typeof(T), quality);
-                return qualVal;
+                return (T)Enum.Parse(typeof(T), quality);
             }
             catch (Exception)
             {
-                var qualVal = (T)Enum.Parse(typeof(T), "Uncertain");
-                return qualVal;
+                return (T)Enum.Parse(typeof(T), "Uncertain");
             }
         }
 
@@ -121,7 +119,7 @@ namespace LORLEDOR.Core
                     return null;
                 }
                 return networkInterface.GetIPProperties().UnicastAddresses.FirstOrDefault(ua => ua.Address.AddressFamily == AddressFamily.InterNetwork)?.Address ??
-                new IPAddress(new byte[] { 127, 0, 0, 1 });
+                IPAddress.Loopback;
             }
         }
 
